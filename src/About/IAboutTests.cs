@@ -1,0 +1,35 @@
+using NUnit.Framework;
+using Fenvaza.Interface.ApplicationLogger;
+using Rhino.Mocks;
+
+namespace Fenvaza.Interface.About
+{
+    public abstract class IAboutTests : BaseFenvazaTest
+    {
+        IAbout about;
+
+        [SetUp]
+        public virtual void Setup()
+        {
+            base.Setup();
+            Assert.IsNotNull(fenvaza);
+
+            about = fenvaza.About;
+        }
+
+        [Test] 
+        public virtual void FenvazaIsConnectedAndAboutInformationIsAvailable()
+        {
+            Assert.That(about.FenvazaName, Is.Not.Null.And.Not.Empty);
+            Assert.That(about.ApplicationName, Is.Not.Null.And.Not.Empty);
+
+            // The versions are checked through ToString, so this works for any version type that
+            // renders to non-empty text.
+            Assert.That(about.FenvazaVersion.ToString(), Is.Not.Null.And.Not.Empty);
+            Assert.That(about.ApplicationVersion.ToString(), Is.Not.Null.And.Not.Empty);
+
+            // At least one supported detector model must be reported.
+            Assert.IsFalse(about.DetectorModels.Length == 0);
+        }
+    }
+}
