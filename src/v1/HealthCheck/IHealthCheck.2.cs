@@ -2,17 +2,13 @@ using System;
 
 namespace Fenvaza.Interface.v1.HealthCheck
 {
-    public interface IHealthCheck
+    public partial interface IHealthCheck
     {
-        HealthStatus Status { get; }
-
         event EventHandler StatusChanged;
 
         /// <summary>
-        /// Text that accompanies the current status; HintChanged reports updates.
+        /// Reports updates of the text that accompanies the current status.
         /// </summary>
-        string Hint { get; }
-
         event EventHandler HintChanged;
     }
 }

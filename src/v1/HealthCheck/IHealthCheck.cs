@@ -4,7 +4,7 @@ namespace Fenvaza.Interface.v1.HealthCheck
     /// Reports whether the driver can reach its acquisition application, plus a hint when it
     /// cannot.
     /// </summary>
-    public interface IHealthCheck
+    public partial interface IHealthCheck
     {
         /// <summary>
         /// The health check tests accept only Connected or ApplicationNotRunning from a driver
