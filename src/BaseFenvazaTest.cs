@@ -25,7 +25,7 @@ namespace Fenvaza.Interface
         }
 
         [TearDown]
-        public void TearDown()
+        public virtual void TearDown()
         {
             fenvaza.Dispose();
         }

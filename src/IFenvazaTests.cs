@@ -12,7 +12,7 @@ namespace Fenvaza.Interface
         protected IDataset dataset;
 
         [SetUp]
-        public virtual void Setup()
+        public override void Setup()
         {
             base.Setup();
             Assert.IsNotNull(fenvaza);
@@ -22,7 +22,7 @@ namespace Fenvaza.Interface
         }
             
         [TearDown]
-        public void TearDown()
+        public override void TearDown()
         {
             dataset = null;
             base.TearDown();

@@ -7,7 +7,7 @@ namespace Fenvaza.Interface.ApplicationLogger
     public abstract class IApplicationLoggerTests : BaseFenvazaTest
     {
         [SetUp]
-        public void Setup()
+        public override void Setup()
         {
             base.Setup();
             Assert.IsNotNull(fenvaza);

@@ -9,7 +9,7 @@ namespace Fenvaza.Interface.Dataset
         protected IDataset dataset;
 
         [SetUp]
-        public virtual void Setup()
+        public override void Setup()
         {
             base.Setup();
 
@@ -21,7 +21,7 @@ namespace Fenvaza.Interface.Dataset
         }
 
         [TearDown]
-        public void TearDown()
+        public override void TearDown()
         {
             dataset = null;
             base.TearDown();

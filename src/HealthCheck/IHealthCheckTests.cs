@@ -10,7 +10,7 @@ namespace Fenvaza.Interface.HealthCheck
         IHealthCheck healthCheck;
 
         [SetUp]
-        public virtual void Setup()
+        public override void Setup()
         {
             base.Setup();
             Assert.IsNotNull(fenvaza);

@@ -11,7 +11,7 @@ namespace Fenvaza.Interface.Dataset.AcquisitionReporter
         protected IDataset dataset;
 
         [SetUp]
-        public virtual void Setup()
+        public override void Setup()
         {
             base.Setup();
             Assert.IsNotNull(fenvaza);

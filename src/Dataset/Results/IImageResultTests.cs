@@ -16,7 +16,7 @@ namespace Fenvaza.Interface.Dataset.Results
         protected IImageResult imageResult;
 
         [SetUp]
-        public virtual void Setup()
+        public override void Setup()
         {
             base.Setup();
             Assert.IsNotNull(fenvaza);

@@ -9,7 +9,7 @@ namespace Fenvaza.Interface.Dataset.Results
         protected IDataset dataset;
 
         [SetUp]
-        public virtual void Setup()
+        public override void Setup()
         {
             base.Setup();
             Assert.IsNotNull(fenvaza);
