@@ -1,12 +1,13 @@
 using System;
 using Fenvaza.Interface.About;
+using V1 = Fenvaza.Interface.v1;
 
 namespace Fenvaza.Example
 {
     /// <summary>
-    /// Identity of the example driver and of the image-file simulator it drives.
+    /// Identity of the example drivers and of the image-file simulator they drive.
     /// </summary>
-    public class SimulatedAbout : IAbout
+    public class SimulatedAbout : IAbout, V1.About.IAbout
     {
         public Guid Id { get; } = new Guid("6f1c2a0e-3b7d-4c59-9a8e-2d4f5b6c7e81");
 

@@ -1,12 +1,13 @@
 using System;
 using Fenvaza.Interface.Dataset.AcquisitionReporter;
+using V1 = Fenvaza.Interface.v1;
 
 namespace Fenvaza.Example
 {
     /// <summary>
     /// Progress of the simulated acquisition, which takes a fixed time per image.
     /// </summary>
-    public class SimulatedAcquisitionReporter : IAcquisitionReporter
+    public class SimulatedAcquisitionReporter : IAcquisitionReporter, V1.Dataset.AcquisitionReporter.IAcquisitionReporter
     {
         /// <summary>
         /// Simulated time that one image takes; before any acquisition the estimate is one image.
@@ -25,6 +26,19 @@ namespace Fenvaza.Example
         }
 
         public event EventHandler StateChanged;
+
+        /// <summary>
+        /// The simulator is only ever Idle or Acquiring, which v1 calls Running.
+        /// </summary>
+        V1.Dataset.AcquisitionReporter.AcquisitionState V1.Dataset.AcquisitionReporter.IAcquisitionReporter.AcquisitionState
+        {
+            get
+            {
+                return acquisitionState == AcquisitionState.Idle
+                    ? V1.Dataset.AcquisitionReporter.AcquisitionState.Idle
+                    : V1.Dataset.AcquisitionReporter.AcquisitionState.Running;
+            }
+        }
 
         public TimeSpan EstimatedTime
         {

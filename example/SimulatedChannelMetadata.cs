@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Fenvaza.Interface.Dataset;
+using V1 = Fenvaza.Interface.v1;
 
 namespace Fenvaza.Example
 {
     /// <summary>
     /// A channel of the simulator, named after the detector model whose images it holds.
     /// </summary>
-    public class SimulatedChannelMetadata : IChannelMetadata
+    public class SimulatedChannelMetadata : IChannelMetadata, V1.Dataset.IChannelMetadata
     {
         public SimulatedChannelMetadata(string name)
         {

@@ -6,14 +6,16 @@ using Fenvaza.Interface.Dataset.AcquisitionReporter;
 using Fenvaza.Interface.Dataset.Parameters;
 using Fenvaza.Interface.Dataset.Results;
 using Fenvaza.Interface.Exceptions;
+using V1 = Fenvaza.Interface.v1;
 
 namespace Fenvaza.Example
 {
     /// <summary>
     /// A dataset of the simulator. It has no parameters, so it can be set up at once; after Setup it
-    /// acquires images from files into one channel named after the detector model.
+    /// acquires images from files into one channel named after the detector model. Both contract
+    /// versions' drivers hand it out.
     /// </summary>
-    public class SimulatedDataset : IDataset
+    public class SimulatedDataset : IDataset, V1.Dataset.IDataset
     {
         private const string NotSetUpHint = "The dataset has not been set up.";
 
@@ -89,6 +91,34 @@ namespace Fenvaza.Example
             get { return null; }
         }
 
+        /// <summary>
+        /// Both versions list the same setup states in the same order.
+        /// </summary>
+        V1.Dataset.SetupState V1.Dataset.IDataset.State
+        {
+            get { return (V1.Dataset.SetupState)State; }
+        }
+
+        V1.Dataset.AcquisitionReporter.IAcquisitionReporter V1.Dataset.IDataset.AcquisitionReporter
+        {
+            get { return reporter; }
+        }
+
+        V1.Dataset.Results.IResults V1.Dataset.IDataset.Results
+        {
+            get { return results; }
+        }
+
+        V1.Dataset.Parameters.IDataSetParameters V1.Dataset.IDataset.Parameters
+        {
+            get { return null; }
+        }
+
+        V1.Dataset.ISetupResults V1.Dataset.IDataset.Setup()
+        {
+            return (SimulatedSetupResults)Setup();
+        }
+
         public ISetupResults Setup()
         {
             log("Setting up dataset " + Id);
@@ -99,6 +129,14 @@ namespace Fenvaza.Example
         public void Reset()
         {
             ChangeState(SetupState.NotRun);
+        }
+
+        /// <summary>
+        /// In v1, Reset does not raise StateChanged.
+        /// </summary>
+        void V1.Dataset.IDataset.Reset()
+        {
+            ChangeState(SetupState.NotRun, false);
         }
 
         public void Stop()
@@ -122,16 +160,38 @@ namespace Fenvaza.Example
             {
                 throw new FenvazaAcquisitionException(CanAcquireHint, "Run Setup on the dataset before acquiring.");
             }
+            return AcquireImages(acquisitionParameters.InputImageFiles, acquisitionParameters.X, acquisitionParameters.Y,
+                acquisitionParameters.Z, acquisitionParameters, null);
+        }
+
+        /// <summary>
+        /// Returns the ids of the channels that took part, as v1 asks.
+        /// </summary>
+        List<Guid> V1.Dataset.IDataset.Acquire(V1.Dataset.IAcquisitionParameters acquisitionParameters)
+        {
+            if (!CanAcquire)
+            {
+                throw new V1.Exceptions.FenvazaException(CanAcquireHint);
+            }
+            var inputImageFiles = new List<string> { acquisitionParameters.InputImageFile };
+            AcquireImages(inputImageFiles, acquisitionParameters.X, acquisitionParameters.Y, acquisitionParameters.Z, null,
+                acquisitionParameters);
+            return new List<Guid> { results.GetChannel(detectorModel) };
+        }
+
+        private List<Guid> AcquireImages(List<string> inputImageFiles, int x, int y, int z,
+            IAcquisitionParameters acquisitionParameters, V1.Dataset.IAcquisitionParameters v1AcquisitionParameters)
+        {
             var channelId = results.GetChannel(detectorModel);
             var folder = Directory.CreateDirectory(Path.Combine(Workspace, Id.ToString())).FullName;
             var imageIds = new List<Guid>();
-            reporter.Start(acquisitionParameters.InputImageFiles.Count);
+            reporter.Start(inputImageFiles.Count);
             try
             {
-                foreach (var inputImageFile in acquisitionParameters.InputImageFiles)
+                foreach (var inputImageFile in inputImageFiles)
                 {
-                    var image = new SimulatedImageResult(channelId, inputImageFile, folder, acquisitionParameters.X,
-                        acquisitionParameters.Y, acquisitionParameters.Z, acquisitionParameters);
+                    var image = new SimulatedImageResult(channelId, inputImageFile, folder, x, y, z, acquisitionParameters,
+                        v1AcquisitionParameters);
                     results.Add(image);
                     imageIds.Add(image.Id);
                     reporter.ImageAcquired();
@@ -144,14 +204,17 @@ namespace Fenvaza.Example
             return imageIds;
         }
 
-        private void ChangeState(SetupState state)
+        private void ChangeState(SetupState state, bool raiseStateChanged = true)
         {
             if (State == state)
             {
                 return;
             }
             State = state;
-            StateChanged?.Invoke(this, EventArgs.Empty);
+            if (raiseStateChanged)
+            {
+                StateChanged?.Invoke(this, EventArgs.Empty);
+            }
             // CanAcquire and its hint follow the state.
             CanAcquireChanged?.Invoke(this, EventArgs.Empty);
             CanAcquireHintChanged?.Invoke(this, EventArgs.Empty);

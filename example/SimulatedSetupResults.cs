@@ -1,11 +1,12 @@
 using Fenvaza.Interface.Dataset;
+using V1 = Fenvaza.Interface.v1;
 
 namespace Fenvaza.Example
 {
     /// <summary>
     /// Setup of the simulator finds no values of its own, so the system's field width applies.
     /// </summary>
-    public class SimulatedSetupResults : ISetupResults
+    public class SimulatedSetupResults : ISetupResults, V1.Dataset.ISetupResults
     {
         public double? ImageHorizontalFieldWidthMeters
         {
