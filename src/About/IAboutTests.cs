@@ -28,8 +28,8 @@ namespace Fenvaza.Interface.About
             Assert.That(about.FenvazaVersion.ToString(), Is.Not.Null.And.Not.Empty);
             Assert.That(about.ApplicationVersion.ToString(), Is.Not.Null.And.Not.Empty);
 
-            // At least one supported detector model must be reported.
-            Assert.IsFalse(about.DetectorModels.Length == 0);
+            // The detector models must be reported; IAbout allows the array to be empty.
+            Assert.IsNotNull(about.DetectorModels);
         }
     }
 }

@@ -54,11 +54,12 @@ namespace Fenvaza.Interface.Dataset.Results
         [Test]
         public void ImageResultIsATiffFormat()
         {
-            var image = Image.FromFile(imageResult.ImagePath);
-            // RawFormat is the decoded file format, not the file extension, so a non-TIFF file
-            // with a .tif name still fails.
-            Assert.AreEqual(ImageFormat.Tiff, image.RawFormat);
-            image.Dispose();
+            using (var image = Image.FromFile(imageResult.ImagePath))
+            {
+                // RawFormat is the decoded file format, not the file extension, so a non-TIFF file
+                // with a .tif name still fails.
+                Assert.AreEqual(ImageFormat.Tiff, image.RawFormat);
+            }
         }
 
         [Test]

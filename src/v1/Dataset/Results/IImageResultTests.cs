@@ -67,10 +67,11 @@ namespace Fenvaza.Interface.v1.Dataset.Results
         [Test]
         public void ImageResultIsATiffFormat()
         {
-            var imageTest = Image.FromFile(imageResult.ImagePath);
-            // The file content must be TIFF; checking the extension alone would not be enough.
-            Assert.AreEqual(ImageFormat.Tiff, imageTest.RawFormat);
-            imageTest.Dispose();
+            using (var imageTest = Image.FromFile(imageResult.ImagePath))
+            {
+                // The file content must be TIFF; checking the extension alone would not be enough.
+                Assert.AreEqual(ImageFormat.Tiff, imageTest.RawFormat);
+            }
         }
 
         [Test]
