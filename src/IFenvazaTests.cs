@@ -38,10 +38,10 @@ namespace Fenvaza.Interface
         public virtual void GetExistingDataSet()
         {
             var datasetId = dataset.Id;
-            string worksapace = "workspace";
+            string workspace = "workspace";
             // The reopened dataset replaces the field, so the Id comparison checks that a lookup
             // by Id in the same workspace returns that dataset.
-            dataset = fenvaza.GetDataset(datasetId, worksapace);
+            dataset = fenvaza.GetDataset(datasetId, workspace);
             
             Assert.IsNotNull(dataset);
             Assert.AreEqual(datasetId, dataset.Id);
