@@ -22,8 +22,7 @@ namespace Fenvaza.Interface.v1
                 // CodeBase is a file URI, so it is converted to a local path before the directory
                 // name is taken.
                 var uri = new Uri(assembly.CodeBase);
-                var path = Path.GetDirectoryName(uri.LocalPath);
-                return path;
+                return Path.GetDirectoryName(uri.LocalPath);
             }
 
         }
@@ -59,8 +58,7 @@ namespace Fenvaza.Interface.v1
                 return null;
             }
 
-            var fenvaza = (IFenvaza)fenvazaConstructor.Invoke(new object[] { });
-            return fenvaza;
+            return (IFenvaza)fenvazaConstructor.Invoke(new object[] { });
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Fenvaza.Interface.v1
             {
                 var assembly = Assembly.GetExecutingAssembly();
                 var uri = new Uri(assembly.CodeBase);
-                var path = Path.GetDirectoryName(uri.LocalPath);
-                return path;
+                return Path.GetDirectoryName(uri.LocalPath);
             }
         }
 
